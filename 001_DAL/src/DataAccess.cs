@@ -1,5 +1,4 @@
 using System.Data.SqlClient;
-using System.Configuration;
 
 namespace DAL
 {
@@ -14,12 +13,9 @@ namespace DAL
 
 		public DataAccess()
 		{
-			string connectionString = (string)ConfigurationSettings.AppSettings["CoolStorage"];
-			string Ccon = @"Data Source=.\SQlEXPRESS;Initial Catalog=Grocery;Integrated Security=True";
-
-			// The connection is built from the fixed string above; the configuration value read
-			// just before it is not passed in.
-			_con = new SqlConnection(Ccon);
+			// The connection string is the one kept in Setting.xml and edited on the settings screen.
+			string connectionString = CommonLayer.Settings.ConnectionString;
+			_con = new SqlConnection(connectionString);
 			_cmd = new SqlCommand("",_con);
 		}
 
