@@ -552,6 +552,7 @@ namespace Grocery
 
         private void btnaboutus_Click(object sender, EventArgs e)
         {
+            FarsiMessagbox.Show(this.label2.Text + "\n" + this.label4.Text, this.btnaboutus.Text, FMessageBoxButtons.OK, FMessageBoxIcon.Information);
         }
 
         private void btnanbar_Click(object sender, EventArgs e)
@@ -563,7 +564,7 @@ namespace Grocery
         {
             try
             {
-                FrmFaktor faktor = new FrmFaktor(FaktorMod.BazgashtFromFaktor);
+                FrmFaktor faktor = new FrmFaktor(FaktorMod.BazgashtFrosh);
                 // Unlike the other invoice buttons, this one opens the form modeless, so the main
                 // window stays usable while it is open.
                 faktor.Show();
@@ -577,7 +578,7 @@ namespace Grocery
         {
             try
             {
-                FrmFaktor faktor = new FrmFaktor(FaktorMod.BazgashtFromExit);
+                FrmFaktor faktor = new FrmFaktor(FaktorMod.BazgashtKharid);
                 faktor.ShowDialog();
             }
             catch
@@ -594,7 +595,7 @@ namespace Grocery
                 this.pictureBox3.Image = image;
                 // This overlay image is read from the application's startup folder, whatever
                 // folder the wallpaper came from.
-                image = Image.FromFile(Application.StartupPath + @"\Untitled-2 copy.png");
+                image = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Untitled-2 copy.png"));
                 Graphics graphics = this.pictureBox4.CreateGraphics();
                 Point point = new Point(this.pictureBox4.Left, this.pictureBox4.Top);
                 graphics.DrawImage(image, point);
@@ -621,7 +622,7 @@ namespace Grocery
         {
             try
             {
-                FrmFaktor faktor = new FrmFaktor(FaktorMod.ExitFaktor);
+                FrmFaktor faktor = new FrmFaktor(FaktorMod.Frosh);
                 faktor.ShowDialog();
             }
             catch
@@ -644,7 +645,7 @@ namespace Grocery
         {
             try
             {
-                FrmFaktor faktor = new FrmFaktor(FaktorMod.Purchase);
+                FrmFaktor faktor = new FrmFaktor(FaktorMod.Kharid);
                 faktor.ShowDialog();
             }
             catch

@@ -3,6 +3,191 @@ namespace Grocery {
     ///Represents a strongly typed in-memory cache of data.
     ///</summary>
     public partial class groceryDataSet : global::System.Data.DataSet {
+
+        private AnbarDataTable tableAnbar;
+        private BazgashtFroshDataTable tableBazgashtFrosh;
+        private BazgashtKharidDataTable tableBazgashtKharid;
+        private chekDataTable tablechek;
+        private CustomersDataTable tableCustomers;
+        private FroshDataTable tableFrosh;
+        private KalaDataTable tableKala;
+        private KalagroupDataTable tableKalagroup;
+        private KharidDataTable tableKharid;
+        private SandoghDataTable tableSandogh;
+        private SarfaslBazgashtFroshDataTable tableSarfaslBazgashtFrosh;
+        private SarfaslBazgashtKharidDataTable tableSarfaslBazgashtKharid;
+        private SarfaslFroshDataTable tableSarfaslFrosh;
+        private SarfaslKharidDataTable tableSarfaslKharid;
+        private UnkhownFaktorDataTable tableUnkhownFaktor;
+        private GetAllMojodiKalaDataTable tableGetAllMojodiKala;
+        private GetMojodiKalaDataTable tableGetMojodiKala;
+        private GetMojodiKala2DataTable tableGetMojodiKala2;
+        private GetNewBazgashtFroshSanadIdDataTable tableGetNewBazgashtFroshSanadId;
+        private GetNewBazgashtKharidSanadIdDataTable tableGetNewBazgashtKharidSanadId;
+        private GetNewFroshSanadIdDataTable tableGetNewFroshSanadId;
+        private GetNewKharidSanadIdDataTable tableGetNewKharidSanadId;
+        private fnGetAllMojodiKalaDataTable tablefnGetAllMojodiKala;
+        private global::System.Data.DataRelation relationFK_Anbar_Kala;
+        private global::System.Data.DataRelation relationFK_BazgashtFrosh_Kala;
+        private global::System.Data.DataRelation relationFK_BazgashtFrosh_SarfaslBazgashtFrosh;
+        private global::System.Data.DataRelation relationFK_BazgashtKharid_Kala;
+        private global::System.Data.DataRelation relationFK_BazgashtKharid_SarfaslBazgashtKharid;
+        private global::System.Data.DataRelation relationFK_Frosh_Kala;
+        private global::System.Data.DataRelation relationFK_Frosh_SarfaslFrosh;
+        private global::System.Data.DataRelation relationFK_Kala_Kalagroup;
+        private global::System.Data.DataRelation relationFK_Kharid_Kala;
+        private global::System.Data.DataRelation relationFK_Kharid_SarfaslKharid;
+        private global::System.Data.DataRelation relationFK_SarfaslBazgashtFrosh_Customers;
+        private global::System.Data.DataRelation relationFK_Sarfasl_Customers;
+
+        public groceryDataSet() {
+            this.BeginInit();
+            this.InitClass();
+            this.EndInit();
+        }
+
+        /// <summary>
+        /// What every table below shares: the columns that the relations join on, and the copy
+        /// of a table read back from XML.
+        /// </summary>
+        public class GroceryDataTable : global::System.Data.DataTable {
+            internal GroceryDataTable(string name, params string[] columns) : base(name) {
+                foreach (string column in columns) {
+                    this.Columns.Add(column, column == "groupname" ? typeof(string) : column == "sanadid" ? typeof(decimal) : typeof(long));
+                }
+            }
+
+            internal GroceryDataTable(global::System.Data.DataTable table) : base(table.TableName) {
+                this.CaseSensitive = table.CaseSensitive;
+                this.Locale = table.Locale;
+                this.Namespace = table.Namespace;
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+            }
+
+            internal void InitVars() {
+            }
+
+            internal global::System.Data.DataColumn kalaidColumn { get { return this.Columns["kalaid"]; } }
+            internal global::System.Data.DataColumn sanadidColumn { get { return this.Columns["sanadid"]; } }
+            internal global::System.Data.DataColumn cidColumn { get { return this.Columns["cid"]; } }
+            internal global::System.Data.DataColumn groupnameColumn { get { return this.Columns["groupname"]; } }
+        }
+
+        public class AnbarDataTable : GroceryDataTable {
+            public AnbarDataTable() : base("Anbar", "kalaid") { }
+            internal AnbarDataTable(global::System.Data.DataTable table) : base(table) { }
+        }
+
+        public class BazgashtFroshDataTable : GroceryDataTable {
+            public BazgashtFroshDataTable() : base("BazgashtFrosh", "sanadid", "kalaid") { }
+            internal BazgashtFroshDataTable(global::System.Data.DataTable table) : base(table) { }
+        }
+
+        public class BazgashtKharidDataTable : GroceryDataTable {
+            public BazgashtKharidDataTable() : base("BazgashtKharid", "sanadid", "kalaid") { }
+            internal BazgashtKharidDataTable(global::System.Data.DataTable table) : base(table) { }
+        }
+
+        public class chekDataTable : GroceryDataTable {
+            public chekDataTable() : base("chek") { }
+            internal chekDataTable(global::System.Data.DataTable table) : base(table) { }
+        }
+
+        public class CustomersDataTable : GroceryDataTable {
+            public CustomersDataTable() : base("Customers", "cid") { }
+            internal CustomersDataTable(global::System.Data.DataTable table) : base(table) { }
+        }
+
+        public class FroshDataTable : GroceryDataTable {
+            public FroshDataTable() : base("Frosh", "sanadid", "kalaid") { }
+            internal FroshDataTable(global::System.Data.DataTable table) : base(table) { }
+        }
+
+        public class KalaDataTable : GroceryDataTable {
+            public KalaDataTable() : base("Kala", "kalaid", "groupname") { }
+            internal KalaDataTable(global::System.Data.DataTable table) : base(table) { }
+        }
+
+        public class KalagroupDataTable : GroceryDataTable {
+            public KalagroupDataTable() : base("Kalagroup", "groupname") { }
+            internal KalagroupDataTable(global::System.Data.DataTable table) : base(table) { }
+        }
+
+        public class KharidDataTable : GroceryDataTable {
+            public KharidDataTable() : base("Kharid", "sanadid", "kalaid") { }
+            internal KharidDataTable(global::System.Data.DataTable table) : base(table) { }
+        }
+
+        public class SandoghDataTable : GroceryDataTable {
+            public SandoghDataTable() : base("Sandogh") { }
+            internal SandoghDataTable(global::System.Data.DataTable table) : base(table) { }
+        }
+
+        public class SarfaslBazgashtFroshDataTable : GroceryDataTable {
+            public SarfaslBazgashtFroshDataTable() : base("SarfaslBazgashtFrosh", "sanadid", "cid") { }
+            internal SarfaslBazgashtFroshDataTable(global::System.Data.DataTable table) : base(table) { }
+        }
+
+        public class SarfaslBazgashtKharidDataTable : GroceryDataTable {
+            public SarfaslBazgashtKharidDataTable() : base("SarfaslBazgashtKharid", "sanadid") { }
+            internal SarfaslBazgashtKharidDataTable(global::System.Data.DataTable table) : base(table) { }
+        }
+
+        public class SarfaslFroshDataTable : GroceryDataTable {
+            public SarfaslFroshDataTable() : base("SarfaslFrosh", "sanadid", "cid") { }
+            internal SarfaslFroshDataTable(global::System.Data.DataTable table) : base(table) { }
+        }
+
+        public class SarfaslKharidDataTable : GroceryDataTable {
+            public SarfaslKharidDataTable() : base("SarfaslKharid", "sanadid") { }
+            internal SarfaslKharidDataTable(global::System.Data.DataTable table) : base(table) { }
+        }
+
+        public class UnkhownFaktorDataTable : GroceryDataTable {
+            public UnkhownFaktorDataTable() : base("UnkhownFaktor") { }
+            internal UnkhownFaktorDataTable(global::System.Data.DataTable table) : base(table) { }
+        }
+
+        public class GetAllMojodiKalaDataTable : GroceryDataTable {
+            public GetAllMojodiKalaDataTable() : base("GetAllMojodiKala") { }
+            internal GetAllMojodiKalaDataTable(global::System.Data.DataTable table) : base(table) { }
+        }
+
+        public class GetMojodiKalaDataTable : GroceryDataTable {
+            public GetMojodiKalaDataTable() : base("GetMojodiKala") { }
+            internal GetMojodiKalaDataTable(global::System.Data.DataTable table) : base(table) { }
+        }
+
+        public class GetMojodiKala2DataTable : GroceryDataTable {
+            public GetMojodiKala2DataTable() : base("GetMojodiKala2") { }
+            internal GetMojodiKala2DataTable(global::System.Data.DataTable table) : base(table) { }
+        }
+
+        public class GetNewBazgashtFroshSanadIdDataTable : GroceryDataTable {
+            public GetNewBazgashtFroshSanadIdDataTable() : base("GetNewBazgashtFroshSanadId") { }
+            internal GetNewBazgashtFroshSanadIdDataTable(global::System.Data.DataTable table) : base(table) { }
+        }
+
+        public class GetNewBazgashtKharidSanadIdDataTable : GroceryDataTable {
+            public GetNewBazgashtKharidSanadIdDataTable() : base("GetNewBazgashtKharidSanadId") { }
+            internal GetNewBazgashtKharidSanadIdDataTable(global::System.Data.DataTable table) : base(table) { }
+        }
+
+        public class GetNewFroshSanadIdDataTable : GroceryDataTable {
+            public GetNewFroshSanadIdDataTable() : base("GetNewFroshSanadId") { }
+            internal GetNewFroshSanadIdDataTable(global::System.Data.DataTable table) : base(table) { }
+        }
+
+        public class GetNewKharidSanadIdDataTable : GroceryDataTable {
+            public GetNewKharidSanadIdDataTable() : base("GetNewKharidSanadId") { }
+            internal GetNewKharidSanadIdDataTable(global::System.Data.DataTable table) : base(table) { }
+        }
+
+        public class fnGetAllMojodiKalaDataTable : GroceryDataTable {
+            public fnGetAllMojodiKalaDataTable() : base("fnGetAllMojodiKala") { }
+            internal fnGetAllMojodiKalaDataTable(global::System.Data.DataTable table) : base(table) { }
+        }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]

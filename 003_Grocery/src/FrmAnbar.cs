@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+namespace Grocery
+{
+    public class FrmAnbar : Form
+    {
+        public FrmAnbar()
+        {
+        }
+    }
+}
