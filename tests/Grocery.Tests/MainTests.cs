@@ -63,9 +63,14 @@ namespace Grocery.Tests
             return Get<ErrorProvider>(form, "errorProvider1").GetError(Get<Control>(form, control));
         }
 
-        /// <summary>Acts on the next form of type T once it is shown, from its own message loop.</summary>
-        internal static void WhenShown<T>(Action<T> act, string typeName = null) where T : Form
+        /// <summary>
+        /// Runs open, which shows a modal form of type T; act runs on that form from the form's
+        /// own message loop, which then closes it. What act throws is thrown here.
+        /// </summary>
+        internal static void Modal<T>(Action open, Action<T> act = null, string typeName = null) where T : Form
         {
+            Exception failure = null;
+            bool shown = false;
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
@@ -73,9 +78,23 @@ namespace Grocery.Tests
                 if (form == null)
                     return;
                 timer.Dispose();
-                act(form);
+                shown = true;
+                try
+                {
+                    act?.Invoke(form);
+                }
+                catch (Exception exp)
+                {
+                    failure = exp;
+                }
+                if (form.Visible)
+                    form.Close();
             };
             timer.Start();
+            open();
+            if (failure != null)
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failure).Throw();
+            Assert.True(shown);
         }
 
         /// <summary>Clicks a side-bar button of the main window as a user does.</summary>
@@ -118,7 +137,7 @@ namespace Grocery.Tests
                 {
                     main.Show();
                     SideBar(main, "تنظیمات");
-                    WhenShown<FrmSetting>(f =>
+                    Modal<FrmSetting>(() => SideBar(main, "تنظیمات برنامه"), f =>
                     {
                         Assert.Equal(original, Text(f, "txtconnection"));
                         Type(f, "txtname", "");
@@ -128,7 +147,6 @@ namespace Grocery.Tests
                         Type(f, "txtname", "بقالی محله");
                         Click(f, "Btn_Save");
                     });
-                    SideBar(main, "تنظیمات برنامه");
                     Assert.Equal("بقالی محله", Text(main, "panelEx1"));
                     Assert.Equal(new[] { "ذخیره شد" }, Messages);
                 }
@@ -164,12 +182,11 @@ namespace Grocery.Tests
             using (var main = new FrmMain())
             {
                 main.Show();
-                WhenShown<Form>(f =>
+                Modal<Form>(() => Get<Button>(main, "btnchangewallpaper").PerformClick(), f =>
                 {
                     f.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = picture;
                     f.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
                 }, "DialogForm");
-                Get<Button>(main, "btnchangewallpaper").PerformClick();
                 Assert.Equal(new Size(40, 30), Get<PictureBox>(main, "pictureBox3").Image.Size);
                 Assert.Empty(Messages);
             }

@@ -105,8 +105,7 @@ namespace Grocery.Tests
             {
                 main.Show();
                 SideBar(main, "خدمات");
-                WhenShown<FrmSandogh>(shown => shown.Close());
-                SideBar(main, "صندوق های مالی");
+                Modal<FrmSandogh>(() => SideBar(main, "صندوق های مالی"));
                 f.Show();
                 Assert.Equal("", Text(f, "txtsname"));
                 Assert.False(Get<TextBox>(f, "txtsname").ReadOnly);
