@@ -51,8 +51,8 @@ namespace Grocery
                     errorProvider1.SetError(txtname, "لطفا این فیلد را پر کنید");
                     return;
                 }
+                // FrmMain reads the file back once this form closes.
                 Settings.WriteSettings(txtconnection.Text.Trim(), txtname.Text.Trim());
-                Settings.LoadSettings();
                 FarsiMessagbox.Show("ذخیره شد", "تنظیمات برنامه", FMessageBoxButtons.OK, FMessageBoxIcon.Information);
                 Close();
             }
