@@ -68,7 +68,7 @@ static class Program
                 {
                     case 0x12: PreLogin(w); break;
                     case 0x10: Login(w); break;
-                    case 0x01: lock (Gate) Batch(w, Encoding.Unicode.GetString(message, AllHeaders(message), message.Length - AllHeaders(message))); break;
+                    case 0x01: lock (Gate) Batch(w, Encoding.Unicode.GetString(message[AllHeaders(message)..])); break;
                     case 0x03: lock (Gate) Rpc(w, message); break;
                     default: Done(w, 0xFD, 0, 0, 0); break;
                 }
