@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Globalization;
+using System.Linq;
 using System.Windows.Forms;
 using CommonLayer;
 using mgh;
@@ -47,14 +48,15 @@ namespace Grocery
         }
 
         /// <summary>
-        /// بارگذاری فهرست کالاها و مشتریان از منبع داده
+        /// بارگذاری فهرست کالاها و مشتریان و شماره سند بعدی از منبع داده
         /// </summary>
         private void Bind()
         {
             try
             {
+                txtsanadid.Text = BLL.Faktor.GetNewSanadId(faktorMod);
                 KalasList = BLL.Kala.GetAllKalas();
-                colkala.DataSource = KalasList;
+                cmbkala.DataSource = KalasList;
                 if (faktorMod == FaktorMod.Frosh || faktorMod == FaktorMod.BazgashtFrosh)
                 {
                     CustomersList = BLL.Customer.GetAllCustomers();
@@ -69,26 +71,28 @@ namespace Grocery
         }
 
         ///<summary>
-        /// نمایش یک فاکتور جدید با شماره سند بعدی
+        /// نمایش یک فاکتور جدید؛ شماره سند هنگام ذخیره گرفته می شود
         ///</summary>
         void BindingControls()
         {
-            try
-            {
-                txtsanadid.Text = BLL.Faktor.GetNewSanadId(faktorMod);
-                txtfakid.Text = cmbname.Text = string.Empty;
-                dgvlines.Rows.Clear();
-                lbltotal.Text = "0";
-            }
-            catch (Exception exp)
-            {
-                FarsiMessagbox.Show(exp.Message, "خطا", FMessageBoxButtons.OK, FMessageBoxIcon.Error);
-            }
+            txtfakid.Text = cmbname.Text = string.Empty;
+            dgvlines.Rows.Clear();
+            lbltotal.Text = "0";
+            ClearLine();
+        }
+
+        void ClearLine()
+        {
+            // Twice: the first -1 can move the goods list's position to 0, which selects the
+            // first goods again; the second then clears it.
+            cmbkala.SelectedIndex = -1;
+            cmbkala.SelectedIndex = -1;
+            txtnumber.Text = txtprice.Text = string.Empty;
+            cmbkala.Focus();
         }
 
         /// <summary>
-        /// The line's problem, or null: no goods, no count, no price, or more than the stock
-        /// (a sale: the goods' whole stock; a purchase return: its stock at that price).
+        /// The line's problem, or null: no goods, no count or no price.
         /// </summary>
         string CheckLine(BLL.FaktorLine l, int row)
         {
@@ -100,8 +104,19 @@ namespace Grocery
                 return "تعداد ردیف " + row + " وارد نشده است";
             if (!decimal.TryParse(l.Price, out p))
                 return "قیمت ردیف " + row + " وارد نشده است";
-            int mojodi = faktorMod == FaktorMod.Frosh ? BLL.Anbar.GetMojodiKala(l.KalaId)
-                : faktorMod == FaktorMod.BazgashtKharid ? BLL.Anbar.GetMojodiKala(l.KalaId, l.Price) : n;
+            return null;
+        }
+
+        /// <summary>
+        /// Null, or the stock message when the document's lines of the line's goods ask more than
+        /// the stock (a sale: the goods' whole stock; a purchase return: its stock at that price).
+        /// </summary>
+        string CheckMojodi(BLL.FaktorLine l, List<BLL.FaktorLine> lines)
+        {
+            if (faktorMod != FaktorMod.Frosh && faktorMod != FaktorMod.BazgashtKharid)
+                return null;
+            int n = lines.Where(x => x.KalaId == l.KalaId && (faktorMod == FaktorMod.Frosh || decimal.Parse(x.Price) == decimal.Parse(l.Price))).Sum(x => int.Parse(x.Number));
+            int mojodi = faktorMod == FaktorMod.Frosh ? BLL.Anbar.GetMojodiKala(l.KalaId) : BLL.Anbar.GetMojodiKala(l.KalaId, l.Price);
             if (n > mojodi)
                 return "موجودی " + KalasList.Find(k => k.KalaId == l.KalaId).KalaName + " کافی نیست (موجودی: " + mojodi + ")";
             return null;
@@ -116,21 +131,31 @@ namespace Grocery
             BindingControls();
         }
 
-        private void dgvlines_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        private void cmbkala_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (e.RowIndex < 0 || e.ColumnIndex == colsum.Index)
-                return;
-            DataGridViewRow row = dgvlines.Rows[e.RowIndex];
             // A sale's price starts at the goods' price; the other kinds take a purchase price.
-            if (e.ColumnIndex == colkala.Index && faktorMod == FaktorMod.Frosh && row.Cells[colkala.Index].Value != null)
-                row.Cells[colprice.Index].Value = KalasList.Find(k => k.KalaId == row.Cells[colkala.Index].Value.ToString()).Price;
-            decimal n, p, total = 0;
-            row.Cells[colsum.Index].Value = decimal.TryParse(Convert.ToString(row.Cells[colnumber.Index].Value), out n)
-                && decimal.TryParse(Convert.ToString(row.Cells[colprice.Index].Value), out p) ? (n * p).ToString() : "";
-            foreach (DataGridViewRow r in dgvlines.Rows)
-                if (decimal.TryParse(Convert.ToString(r.Cells[colsum.Index].Value), out n))
-                    total += n;
-            lbltotal.Text = total.ToString();
+            if (faktorMod == FaktorMod.Frosh && cmbkala.SelectedIndex >= 0)
+                txtprice.Text = KalasList[cmbkala.SelectedIndex].Price;
+        }
+
+        private void Btn_Add_Click(object sender, EventArgs e)
+        {
+            BLL.FaktorLine l = new BLL.FaktorLine { KalaId = Convert.ToString(cmbkala.SelectedValue), Number = txtnumber.Text.Trim(), Price = txtprice.Text.Trim() };
+            string error = CheckLine(l, dgvlines.Rows.Count + 1);
+            if (error != null)
+            {
+                FarsiMessagbox.Show(error, Text, FMessageBoxButtons.OK, FMessageBoxIcon.Error);
+                return;
+            }
+            // The row keeps its line, and with it the goods id.
+            dgvlines.Rows[dgvlines.Rows.Add(cmbkala.Text, l.Number, l.Price, (decimal.Parse(l.Number) * decimal.Parse(l.Price)).ToString())].Tag = l;
+            dgvlines_RowsRemoved(null, null);
+            ClearLine();
+        }
+
+        private void dgvlines_RowsRemoved(object sender, DataGridViewRowsRemovedEventArgs e)
+        {
+            lbltotal.Text = dgvlines.Rows.Cast<DataGridViewRow>().Sum(r => decimal.Parse(r.Cells[colsum.Index].Value.ToString())).ToString();
         }
 
         private void Btn_Save_Click(object sender, EventArgs e)
@@ -143,30 +168,30 @@ namespace Grocery
                     errorProvider1.SetError(txtfakid, "لطفا این فیلد را پر کنید");
                     return;
                 }
-                BLL.Faktor f = new BLL.Faktor { Mod = faktorMod, SanadId = txtsanadid.Text, FakId = txtfakid.Text, Date = txtdate.Text.Trim() };
+                BLL.Faktor f = new BLL.Faktor { Mod = faktorMod, FakId = txtfakid.Text, Date = txtdate.Text.Trim() };
                 int customer = CustomersList.Count > 0 ? cmbname.FindStringExact(cmbname.Text) : -1;
                 if (customer >= 0)
                     f.Cid = CustomersList[customer].Cid;
                 else
                     f.Name = cmbname.Text.Trim();
                 foreach (DataGridViewRow r in dgvlines.Rows)
-                {
-                    if (r.IsNewRow)
-                        continue;
-                    BLL.FaktorLine l = new BLL.FaktorLine { KalaId = Convert.ToString(r.Cells[colkala.Index].Value), Number = Convert.ToString(r.Cells[colnumber.Index].Value).Trim(), Price = Convert.ToString(r.Cells[colprice.Index].Value).Trim() };
-                    string error = CheckLine(l, r.Index + 1);
-                    if (error != null)
-                    {
-                        FarsiMessagbox.Show(error, Text, FMessageBoxButtons.OK, FMessageBoxIcon.Error);
-                        return;
-                    }
-                    f.Lines.Add(l);
-                }
+                    f.Lines.Add((BLL.FaktorLine)r.Tag);
                 if (f.Lines.Count == 0)
                 {
                     FarsiMessagbox.Show("فاکتور خالی است", Text, FMessageBoxButtons.OK, FMessageBoxIcon.Error);
                     return;
                 }
+                foreach (BLL.FaktorLine l in f.Lines)
+                {
+                    string error = CheckMojodi(l, f.Lines);
+                    if (error != null)
+                    {
+                        FarsiMessagbox.Show(error, Text, FMessageBoxButtons.OK, FMessageBoxIcon.Error);
+                        return;
+                    }
+                }
+                // The number is taken now, so two open windows of one kind save two documents.
+                txtsanadid.Text = f.SanadId = BLL.Faktor.GetNewSanadId(faktorMod);
                 f.Save();
                 FarsiMessagbox.Show("ذخیره شد", Text, FMessageBoxButtons.OK, FMessageBoxIcon.Information);
                 BindingControls();
@@ -184,13 +209,15 @@ namespace Grocery
             BindingControls();
         }
 
-        private void txtfakid_TextChanged(object sender, EventArgs e)
+        private void Number_TextChanged(object sender, EventArgs e)
         {
-            foreach (var c in txtfakid.Text.ToCharArray())
+            // The invoice number and the count keep digits only; the price keeps digits and '.'.
+            TextBox box = (TextBox)sender;
+            foreach (var c in box.Text.ToCharArray())
             {
-                if (!Char.IsDigit(c))
+                if (!Char.IsDigit(c) && (c != '.' || box != txtprice))
                 {
-                    txtfakid.Text = txtfakid.Text.Replace(c.ToString(), "");
+                    box.Text = box.Text.Replace(c.ToString(), "");
                 }
             }
         }
@@ -201,6 +228,8 @@ namespace Grocery
                 Btn_ExitAction.PerformClick();
             if (e.KeyCode == Keys.F8)
                 Btn_Save.PerformClick();
+            if (e.KeyCode == Keys.Insert)
+                Btn_Add.PerformClick();
             if (e.KeyCode == Keys.F4)
                 groupPanel1.Focus();
             if (e.KeyCode == Keys.Escape)
@@ -222,8 +251,12 @@ namespace Grocery
         private DevComponents.DotNetBar.Controls.TextBoxX txtdate;
         private Label lblname;
         private ComboBox cmbname;
+        private ComboBox cmbkala;
+        private DevComponents.DotNetBar.Controls.TextBoxX txtnumber;
+        private DevComponents.DotNetBar.Controls.TextBoxX txtprice;
+        protected Button Btn_Add;
         private DataGridView dgvlines;
-        private DataGridViewComboBoxColumn colkala;
+        private DataGridViewTextBoxColumn colkala;
         private DataGridViewTextBoxColumn colnumber;
         private DataGridViewTextBoxColumn colprice;
         private DataGridViewTextBoxColumn colsum;
@@ -253,8 +286,12 @@ namespace Grocery
             this.txtdate = new DevComponents.DotNetBar.Controls.TextBoxX();
             this.lblname = new Label();
             this.cmbname = new ComboBox();
+            this.cmbkala = new ComboBox();
+            this.txtnumber = new DevComponents.DotNetBar.Controls.TextBoxX();
+            this.txtprice = new DevComponents.DotNetBar.Controls.TextBoxX();
+            this.Btn_Add = new Button();
             this.dgvlines = new DataGridView();
-            this.colkala = new DataGridViewComboBoxColumn();
+            this.colkala = new DataGridViewTextBoxColumn();
             this.colnumber = new DataGridViewTextBoxColumn();
             this.colprice = new DataGridViewTextBoxColumn();
             this.colsum = new DataGridViewTextBoxColumn();
@@ -313,7 +350,7 @@ namespace Grocery
             this.txtfakid.Size = new Size(126, 27);
             this.txtfakid.TabIndex = 0;
             this.txtfakid.WatermarkText = "شماره فاکتور";
-            this.txtfakid.TextChanged += new EventHandler(this.txtfakid_TextChanged);
+            this.txtfakid.TextChanged += new EventHandler(this.Number_TextChanged);
             // 
             // txtdate
             // 
@@ -335,20 +372,61 @@ namespace Grocery
             this.cmbname.Size = new Size(272, 27);
             this.cmbname.TabIndex = 2;
             // 
+            // cmbkala
+            // 
+            this.cmbkala.DisplayMember = "KalaName";
+            this.cmbkala.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.cmbkala.Location = new Point(378, 193);
+            this.cmbkala.RightToLeft = RightToLeft.Yes;
+            this.cmbkala.Size = new Size(210, 27);
+            this.cmbkala.TabIndex = 1;
+            this.cmbkala.ValueMember = "KalaId";
+            this.toolTip1.SetToolTip(this.cmbkala, "کالا");
+            this.cmbkala.SelectedIndexChanged += new EventHandler(this.cmbkala_SelectedIndexChanged);
+            // 
+            // txtnumber
+            // 
+            this.txtnumber.Location = new Point(282, 193);
+            this.txtnumber.MaxLength = 9;
+            this.txtnumber.RightToLeft = RightToLeft.Yes;
+            this.txtnumber.Size = new Size(90, 27);
+            this.txtnumber.TabIndex = 2;
+            this.txtnumber.WatermarkText = "تعداد";
+            this.txtnumber.TextChanged += new EventHandler(this.Number_TextChanged);
+            // 
+            // txtprice
+            // 
+            this.txtprice.Location = new Point(156, 193);
+            this.txtprice.MaxLength = 18;
+            this.txtprice.RightToLeft = RightToLeft.Yes;
+            this.txtprice.Size = new Size(120, 27);
+            this.txtprice.TabIndex = 3;
+            this.txtprice.WatermarkText = "قیمت";
+            this.txtprice.TextChanged += new EventHandler(this.Number_TextChanged);
+            // 
+            // Btn_Add
+            // 
+            this.Btn_Add.Location = new Point(106, 189);
+            this.Btn_Add.Size = new Size(44, 35);
+            this.Btn_Add.TabIndex = 4;
+            this.toolTip1.SetToolTip(this.Btn_Add, "افزودن ردیف Insert");
+            this.Btn_Add.Click += new EventHandler(this.Btn_Add_Click);
+            // 
             // dgvlines
             // 
+            this.dgvlines.AllowUserToAddRows = false;
             this.dgvlines.Columns.AddRange(new DataGridViewColumn[] { this.colkala, this.colnumber, this.colprice, this.colsum });
-            this.dgvlines.Location = new Point(12, 195);
+            this.dgvlines.Location = new Point(12, 230);
+            this.dgvlines.ReadOnly = true;
             this.dgvlines.RightToLeft = RightToLeft.Yes;
-            this.dgvlines.Size = new Size(576, 220);
-            this.dgvlines.TabIndex = 1;
-            this.dgvlines.CellValueChanged += new DataGridViewCellEventHandler(this.dgvlines_CellValueChanged);
+            this.dgvlines.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            this.dgvlines.Size = new Size(576, 185);
+            this.dgvlines.TabIndex = 5;
+            this.dgvlines.RowsRemoved += new DataGridViewRowsRemovedEventHandler(this.dgvlines_RowsRemoved);
             // 
             // colkala
             // 
-            this.colkala.DisplayMember = "KalaName";
             this.colkala.HeaderText = "کالا";
-            this.colkala.ValueMember = "KalaId";
             this.colkala.Width = 200;
             // 
             // colnumber
@@ -364,7 +442,6 @@ namespace Grocery
             // colsum
             // 
             this.colsum.HeaderText = "جمع";
-            this.colsum.ReadOnly = true;
             this.colsum.Width = 120;
             // 
             // lbltotal
@@ -379,7 +456,7 @@ namespace Grocery
             this.panel1.Controls.Add(this.Btn_Save);
             this.panel1.Location = new Point(472, 420);
             this.panel1.Size = new Size(116, 41);
-            this.panel1.TabIndex = 2;
+            this.panel1.TabIndex = 6;
             // 
             // Btn_ExitAction
             // 
@@ -400,6 +477,10 @@ namespace Grocery
             this.ClientSize = new Size(600, 470);
             this.Controls.Add(this.panelEx1);
             this.Controls.Add(this.groupPanel1);
+            this.Controls.Add(this.cmbkala);
+            this.Controls.Add(this.txtnumber);
+            this.Controls.Add(this.txtprice);
+            this.Controls.Add(this.Btn_Add);
             this.Controls.Add(this.dgvlines);
             this.Controls.Add(this.lbltotal);
             this.Controls.Add(this.panel1);
