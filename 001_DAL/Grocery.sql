@@ -165,6 +165,12 @@ AS
 INSERT INTO Chek (serial, bank, shobe, date, mablagh, d, p)
     VALUES (@serial, @bank, @shobe, @date, @mablagh, @d, @p);
 GO
+CREATE PROCEDURE UpdateChek @serial nchar(30), @bank nchar(50), @shobe nchar(50), @date nchar(10),
+    @mablagh decimal(18,2), @d tinyint, @p tinyint
+AS
+UPDATE Chek SET bank = @bank, shobe = @shobe, date = @date, mablagh = @mablagh, d = @d, p = @p
+    WHERE serial = @serial;
+GO
 CREATE PROCEDURE InsertFrosh @sanadid decimal(18,0), @fakid decimal(18,0), @kalaid nchar(20),
     @number int, @price decimal(18,2), @date nchar(10), @cid nchar(20) = NULL
 AS

@@ -7,22 +7,30 @@ namespace DAL
 	{
 		/// <summary>
 		/// Opens the shared connection and leaves it open, because the returned reader still needs
-		/// it; the caller owns the reader and must close it before this instance opens the
-		/// connection again.
+		/// it; the caller owns the reader, and closing it closes the connection too.
 		/// </summary>
 		protected object ExecuteReader(string sql,SqlParameter[] p,bool sp)
 		{
 			con.Open();
 			cmd.CommandText = sql;
-			// With sp false the command type is not reset, so it keeps whatever an earlier call on
-			// this instance set.
 			if(sp==true)
 				cmd.CommandType=System.Data.CommandType.StoredProcedure;
-			// Null or empty arrays add nothing; parameters are appended to the shared command, not
-			// replaced.
+			else
+				cmd.CommandType=System.Data.CommandType.Text;
+			// Null or empty arrays add nothing; the parameters of an earlier call on this instance
+			// are removed first.
+			cmd.Parameters.Clear();
 			if(p!=null&&p.Length>0)
 				cmd.Parameters.AddRange(p);
-			return cmd.ExecuteReader();
+			try
+			{
+				return cmd.ExecuteReader(System.Data.CommandBehavior.CloseConnection);
+			}
+			catch
+			{
+				con.Close();
+				throw;
+			}
 		}
 
 		/// <summary>
@@ -36,18 +44,27 @@ namespace DAL
 			cmd.CommandText = sql;
 			if(sp==true)
 				cmd.CommandType=System.Data.CommandType.StoredProcedure;
+			else
+				cmd.CommandType=System.Data.CommandType.Text;
+			cmd.Parameters.Clear();
 			if(p!=null&&p.Length>0)
 				cmd.Parameters.AddRange(p);
-			i = cmd.ExecuteNonQuery();
-            con.Close();
+			try
+			{
+				i = cmd.ExecuteNonQuery();
+			}
+			finally
+			{
+				con.Close();
+			}
 			if(i>0)
 				return true;
 			return false;
 		}
 
 		/// <summary>
-		/// As with ExecuteReader, the connection stays open after the scalar is read. A query that
-		/// returns no row gives null.
+		/// The connection is closed once the scalar is read. A query that returns no row gives
+		/// null.
 		/// </summary>
 		protected object ExecuteScalar(string sql, SqlParameter[] p,bool sp)
 		{
@@ -55,9 +72,19 @@ namespace DAL
 			cmd.CommandText = sql;
 			if(sp==true)
 				cmd.CommandType=System.Data.CommandType.StoredProcedure;
+			else
+				cmd.CommandType=System.Data.CommandType.Text;
+			cmd.Parameters.Clear();
 			if(p!=null&&p.Length>0)
 				cmd.Parameters.AddRange(p);
-			return cmd.ExecuteScalar();
+			try
+			{
+				return cmd.ExecuteScalar();
+			}
+			finally
+			{
+				con.Close();
+			}
 		}
 	}
 }

@@ -46,18 +46,38 @@ namespace DAL
 
 
 		//Update
-		public bool Update(string sname,string mojodi)
+		public bool Update(string serial,string bank,string shobe,string date,string mablagh,int d,int p)
 		{
-			SqlParameter [] mypar=new SqlParameter[2];
+			SqlParameter [] mypar=new SqlParameter[7];
 			mypar[0]=new SqlParameter();
-			mypar[0].ParameterName="@sname";
+			mypar[0].ParameterName="@serial";
 			mypar[0].SqlDbType=System.Data.SqlDbType.NChar;
-			mypar[0].Value=sname;
+			mypar[0].Value=serial;
 			mypar[1]=new SqlParameter();
-			mypar[1].ParameterName="@mojodi";
-			mypar[1].SqlDbType=System.Data.SqlDbType.Decimal;
-			mypar[1].Value=mojodi;
-			return this.ExecuteNonQuery("UpdateSandogh",mypar,true);
+			mypar[1].ParameterName="@bank";
+			mypar[1].SqlDbType=System.Data.SqlDbType.NChar;
+			mypar[1].Value=bank;
+			mypar[2]=new SqlParameter();
+			mypar[2].ParameterName="@shobe";
+			mypar[2].SqlDbType=System.Data.SqlDbType.NChar;
+			mypar[2].Value=shobe;
+			mypar[3]=new SqlParameter();
+			mypar[3].ParameterName="@date";
+			mypar[3].SqlDbType=System.Data.SqlDbType.NChar;
+			mypar[3].Value=date;
+			mypar[4]=new SqlParameter();
+			mypar[4].ParameterName="@mablagh";
+			mypar[4].SqlDbType=System.Data.SqlDbType.Decimal;
+			mypar[4].Value=mablagh;
+			mypar[5]=new SqlParameter();
+			mypar[5].ParameterName="@d";
+			mypar[5].SqlDbType=System.Data.SqlDbType.TinyInt;
+			mypar[5].Value=d;
+			mypar[6]=new SqlParameter();
+			mypar[6].ParameterName="@p";
+			mypar[6].SqlDbType=System.Data.SqlDbType.TinyInt;
+			mypar[6].Value=p;
+			return this.ExecuteNonQuery("UpdateChek",mypar,true);
 		}
 
 		//Delete

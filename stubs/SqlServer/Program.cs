@@ -238,7 +238,7 @@ static class Program
             else if (!Procedures.TryGetValue(name.Split('.').Last().Trim('[', ']'), out body!))
                 throw new Exception("Could not find stored procedure '" + name + "'.");
             foreach (var (key, value) in values)
-                parameters[key] = value;
+                parameters.Add(key, value);
             foreach (var statement in Statements(body))
                 Execute(w, statement, parameters, 0xFF);
             w.Write((byte)0x79);

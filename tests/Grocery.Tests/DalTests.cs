@@ -100,7 +100,7 @@ namespace Grocery.Tests
         }
 
         [Fact]
-        public void Chek_InsertSelectDelete()
+        public void Chek_InsertSelectUpdateDelete()
         {
             string serial = "S" + NewId();
             Assert.True(new ChekMethods().Insert(serial, "ملی", "مرکزی", "1405/01/02", "750000", 1, 0));
@@ -108,9 +108,28 @@ namespace Grocery.Tests
             Assert.Equal("ملی", row[1].ToString().Trim());
             Assert.Equal(750000m, row[4]);
             Assert.Equal(new object[] { (byte)1, (byte)0 }, new[] { row[5], row[6] });
+            Assert.True(new ChekMethods().Update(serial, "صادرات", "بازار", "1405/02/03", "800000", 0, 1));
+            row = Rows(new ChekMethods().Select(serial))[0];
+            Assert.Equal(new object[] { "صادرات", 800000m, (byte)0, (byte)1 }, new[] { row[1].ToString().Trim(), row[4], row[5], row[6] });
             Assert.Contains(Rows(new ChekMethods().SelectAll()), r => r[0].ToString().Trim() == serial);
             Assert.True(new ChekMethods().Delete(serial));
             Assert.False(new ChekMethods().Delete(serial));
+        }
+
+        [Fact]
+        public void OneInstance_ServesCallAfterCall()
+        {
+            string name = "صندوق " + NewId(), kala = NewId();
+            var sandogh = new SandoghMethods();
+            Assert.True(sandogh.Insert(name, "1000"));
+            Assert.True(sandogh.Update(name, "2000"));
+            Assert.Equal(2000m, Rows(sandogh.Select(name))[0][1]);
+            Assert.True(sandogh.Delete(name));
+            new KalaMethods().Insert(kala, "نمک", "5000", "غذایی", "بسته");
+            var anbar = new AnbarMethods();
+            Assert.True(anbar.Insert(kala, "4000", "3"));
+            Assert.Equal(3, Convert.ToInt32(anbar.GetMojodiKala(kala)));
+            Assert.Equal(3, Convert.ToInt32(anbar.GetMojodiKala(kala)));
         }
 
         [Fact]
