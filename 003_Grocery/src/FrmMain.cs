@@ -569,8 +569,9 @@ namespace Grocery
                 // window stays usable while it is open.
                 faktor.Show();
             }
-            catch
+            catch (Exception exception)
             {
+                FarsiMessagbox.Show(exception.Message, "خطا", FMessageBoxButtons.OK, FMessageBoxIcon.Error);
             }
         }
 
@@ -581,8 +582,9 @@ namespace Grocery
                 FrmFaktor faktor = new FrmFaktor(FaktorMod.BazgashtKharid);
                 faktor.ShowDialog();
             }
-            catch
+            catch (Exception exception)
             {
+                FarsiMessagbox.Show(exception.Message, "خطا", FMessageBoxButtons.OK, FMessageBoxIcon.Error);
             }
         }
 
@@ -590,15 +592,18 @@ namespace Grocery
         {
             if (this.openFileDialog1.ShowDialog() == DialogResult.OK)
             {
-                // Image.FromFile keeps the chosen file open for as long as the image is in use.
+                // Image.FromFile keeps the chosen file open for as long as the image is in use, so
+                // the images shown before are disposed.
                 Image image = Image.FromFile(this.openFileDialog1.FileName);
+                if (this.pictureBox3.Image != null)
+                    this.pictureBox3.Image.Dispose();
                 this.pictureBox3.Image = image;
                 // This overlay image is read from the application's startup folder, whatever
                 // folder the wallpaper came from.
                 image = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Untitled-2 copy.png"));
-                Graphics graphics = this.pictureBox4.CreateGraphics();
-                Point point = new Point(this.pictureBox4.Left, this.pictureBox4.Top);
-                graphics.DrawImage(image, point);
+                if (this.pictureBox4.Image != null)
+                    this.pictureBox4.Image.Dispose();
+                this.pictureBox4.Image = image;
             }
         }
 
@@ -608,8 +613,9 @@ namespace Grocery
             {
                 new FrmCustomers().ShowDialog();
             }
-            catch
+            catch (Exception exception)
             {
+                FarsiMessagbox.Show(exception.Message, "خطا", FMessageBoxButtons.OK, FMessageBoxIcon.Error);
             }
         }
 
@@ -625,8 +631,9 @@ namespace Grocery
                 FrmFaktor faktor = new FrmFaktor(FaktorMod.Frosh);
                 faktor.ShowDialog();
             }
-            catch
+            catch (Exception exception)
             {
+                FarsiMessagbox.Show(exception.Message, "خطا", FMessageBoxButtons.OK, FMessageBoxIcon.Error);
             }
         }
 
@@ -636,8 +643,9 @@ namespace Grocery
             {
                 new FrmKala().ShowDialog();
             }
-            catch
+            catch (Exception exception)
             {
+                FarsiMessagbox.Show(exception.Message, "خطا", FMessageBoxButtons.OK, FMessageBoxIcon.Error);
             }
         }
 
@@ -648,8 +656,9 @@ namespace Grocery
                 FrmFaktor faktor = new FrmFaktor(FaktorMod.Kharid);
                 faktor.ShowDialog();
             }
-            catch
+            catch (Exception exception)
             {
+                FarsiMessagbox.Show(exception.Message, "خطا", FMessageBoxButtons.OK, FMessageBoxIcon.Error);
             }
         }
 
@@ -659,8 +668,9 @@ namespace Grocery
             {
                 new FrmSandogh().ShowDialog();
             }
-            catch
+            catch (Exception exception)
             {
+                FarsiMessagbox.Show(exception.Message, "خطا", FMessageBoxButtons.OK, FMessageBoxIcon.Error);
             }
         }
 
@@ -673,8 +683,9 @@ namespace Grocery
                 // with any new shop name only afterwards.
                 this.LoadSettings();
             }
-            catch
+            catch (Exception exception)
             {
+                FarsiMessagbox.Show(exception.Message, "خطا", FMessageBoxButtons.OK, FMessageBoxIcon.Error);
             }
         }
 
@@ -754,14 +765,15 @@ namespace Grocery
 
         private void timer1_Tick(object sender, EventArgs e)
         {
-            // DateTime.Now is read once for each part, and "0#" pads each to two digits, so
+            // DateTime.Now is read once for all parts, and "0#" pads each to two digits, so
             // 9:05:03 shows as "09 : 05 : 03". The timer ticks every 1000 ms, so the label stays
             // empty until the first tick.
-            this.lbltime.Text = DateTime.Now.Hour.ToString("0#");
+            DateTime now = DateTime.Now;
+            this.lbltime.Text = now.Hour.ToString("0#");
             this.lbltime.Text += " : ";
-            this.lbltime.Text += DateTime.Now.Minute.ToString("0#");
+            this.lbltime.Text += now.Minute.ToString("0#");
             this.lbltime.Text += " : ";
-            this.lbltime.Text += DateTime.Now.Second.ToString("0#");
+            this.lbltime.Text += now.Second.ToString("0#");
         }
     }
 }

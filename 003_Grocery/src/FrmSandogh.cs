@@ -264,8 +264,9 @@ namespace Grocery
                 s.SandoghName = txtsname.Text;
                 s.Insert();
                 Bind();
-                // The list is reloaded first, so the new record is included before navigation is
-                // enabled again.
+                // The list is reloaded first, so the new record is included, and shown, before
+                // navigation is enabled again.
+                position = SandoghsList.FindIndex(x => x.SandoghName.Trim() == s.SandoghName.Trim());
                 mod = Mod.UpdateRecode;
                 EnableControls();
                 FarsiMessagbox.Show("ذخیره شد", "اطلاعات صندوق ها", FMessageBoxButtons.OK, FMessageBoxIcon.Information);
@@ -335,9 +336,13 @@ namespace Grocery
                     Bind();
                     // This runs after Bind so rc is the new count, and the view steps back one
                     // record. Example: deleting index 2 of 3 leaves rc = 2 and shows index 1.
-                    // Deleting at index 0 stays at 0, or goes to -1 once the list is empty.
+                    // Deleting at index 0 stays at 0, or goes to -1 once the list is empty, and
+                    // then the boxes are cleared.
                     position = position > 0 ? position - 1 : (rc > 0 ? 0 : -1);
-                    BindingControls();
+                    if (position != -1)
+                        BindingControls();
+                    else
+                        txtsname.Text = txtmojodi.Text = string.Empty;
                     EnableControls();
                     FarsiMessagbox.Show("حذف شد", "اطلاعات صندوق ها", FMessageBoxButtons.OK, FMessageBoxIcon.Information);
                 }

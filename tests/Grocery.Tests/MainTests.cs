@@ -188,6 +188,7 @@ namespace Grocery.Tests
                     f.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
                 }, "DialogForm");
                 Assert.Equal(new Size(40, 30), Get<PictureBox>(main, "pictureBox3").Image.Size);
+                Assert.NotNull(Get<PictureBox>(main, "pictureBox4").Image);
                 Assert.Empty(Messages);
             }
         }

@@ -43,7 +43,10 @@ namespace Grocery.Tests
         [Fact]
         public void NewSaveEditAndDelete()
         {
-            string name = "صندوق " + DalTests.NewId();
+            string name = "صندوق " + DalTests.NewId(), other = "صندوق " + DalTests.NewId();
+            foreach (var box in BLL.Sandogh.GetAllSandoghs())
+                box.Delete();
+            new BLL.Sandogh { SandoghName = other, Mojodi = "10" }.Insert();
             using (var f = new FrmSandogh())
             {
                 f.Show();
@@ -63,9 +66,6 @@ namespace Grocery.Tests
                 Assert.Contains(name, Names());
                 Assert.True(Get<TextBox>(f, "txtsname").ReadOnly);
 
-                Click(f, "Btn_Last");
-                while (Text(f, "txtsname") != name)
-                    Click(f, "Btn_Prev");
                 Type(f, "txtmojodi", "999");
                 Click(f, "Btn_Update");
                 Assert.Equal("999.00", BLL.Sandogh.GetAllSandoghs().First(s => s.SandoghName.Trim() == name).Mojodi);
@@ -75,8 +75,12 @@ namespace Grocery.Tests
                 Assert.Contains(name, Names());
                 Reply = DialogResult.Yes;
                 Click(f, "Btn_Delete");
-                Assert.DoesNotContain(name, Names());
-                Assert.Equal(new[] { "ذخیره شد", "ذخیره شد", "آیا مطمئن هستید؟", "آیا مطمئن هستید؟", "حذف شد" }, Messages);
+                Assert.Equal(new[] { other }, Names());
+                Assert.Equal(other, Text(f, "txtsname"));
+                Click(f, "Btn_Delete");
+                Assert.Empty(Names());
+                Assert.Equal(new[] { "", "" }, new[] { Text(f, "txtsname"), Text(f, "txtmojodi") });
+                Assert.Equal(new[] { "ذخیره شد", "ذخیره شد", "آیا مطمئن هستید؟", "آیا مطمئن هستید؟", "حذف شد", "آیا مطمئن هستید؟", "حذف شد" }, Messages);
             }
         }
 
