@@ -11,7 +11,7 @@ namespace DAL
 	{
 		public object SelectAll()
 		{
-			return (object)this.ExecuteReader("GetAllMojodiKala",null,true);
+			return this.ExecuteReader("GetAllMojodiKala",null,true);
 		}
 
 		/// <summary>
@@ -90,7 +90,7 @@ namespace DAL
 			p[0].ParameterName="@kalaid";
 			p[0].SqlDbType=System.Data.SqlDbType.NChar;
 			p[0].Value=kalaid;
-			return (object)this.ExecuteScalar("GetMojodiKala",p,true);
+			return this.ExecuteScalar("GetMojodiKala",p,true);
 		}
 	}
 }

@@ -49,7 +49,7 @@ namespace DAL
 		/// </summary>
 		public object GetNewBazgashtFroshSanadId()
 		{
-			return (object)this.ExecuteScalar("GetNewBazgashtFroshSanadId",null,true);
+			return this.ExecuteScalar("GetNewBazgashtFroshSanadId",null,true);
 		}
 
 		//Delete
@@ -73,7 +73,7 @@ namespace DAL
 			p[0].ParameterName="@kalaid";
 			p[0].SqlDbType=System.Data.SqlDbType.NChar;
 			p[0].Value=kalaid;
-			return (object)this.ExecuteScalar("GetMojodiKala",p,true);
+			return this.ExecuteScalar("GetMojodiKala",p,true);
 		}
 	}
 }

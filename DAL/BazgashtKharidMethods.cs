@@ -46,7 +46,7 @@ namespace DAL
 		/// </summary>
 		public object GetNewBazgashtKharidSanadId()
 		{
-			return (object)this.ExecuteScalar("GetNewBazgashtKharidSanadId",null,true);
+			return this.ExecuteScalar("GetNewBazgashtKharidSanadId",null,true);
 		}
 
 		//Delete
@@ -75,7 +75,7 @@ namespace DAL
 			p[1].ParameterName="@kharid";
 			p[1].SqlDbType=System.Data.SqlDbType.Decimal;
 			p[1].Value=kharid;
-		    return (object)this.ExecuteScalar("GetMojodiKala2",p,true);
+		    return this.ExecuteScalar("GetMojodiKala2",p,true);
 		}
 	}
 }

@@ -93,7 +93,7 @@ namespace DAL
 
 		public object SelectAll()
 		{
-			return (object)this.ExecuteReader("SELECT * FROM Chek",null,false);
+			return this.ExecuteReader("SELECT * FROM Chek",null,false);
 		}
 
 		/// <summary>

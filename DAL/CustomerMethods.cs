@@ -118,7 +118,7 @@ namespace DAL
 		/// </summary>
 		public object SelectAll()
 		{
-			return (object)this.ExecuteReader("SELECT * FROM Customers",null,false);
+			return this.ExecuteReader("SELECT * FROM Customers",null,false);
 		}
 
 		/// <summary>
@@ -132,7 +132,7 @@ namespace DAL
 			p[0].ParameterName="@cid";
 			p[0].SqlDbType=System.Data.SqlDbType.BigInt;
 			p[0].Value=cid;
-			return (object)this.ExecuteReader("SELECT * FROM Customers WHERE cid=@cid",p,false);
+			return this.ExecuteReader("SELECT * FROM Customers WHERE cid=@cid",p,false);
 		}
 	}
 }

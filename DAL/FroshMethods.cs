@@ -49,7 +49,7 @@ namespace DAL
 		/// </summary>
 		public object GetNewFroshSanadId()
 		{
-			return (object)this.ExecuteScalar("GetNewFroshSanadId",null,true);
+			return this.ExecuteScalar("GetNewFroshSanadId",null,true);
 		}
 
 		//Delete
@@ -70,7 +70,7 @@ namespace DAL
 			p[0].ParameterName="@kalaid";
 			p[0].SqlDbType=System.Data.SqlDbType.NChar;
 			p[0].Value=kalaid;
-			return (object)this.ExecuteScalar("GetMojodiKala",p,true);
+			return this.ExecuteScalar("GetMojodiKala",p,true);
 		}
 
 		/// <summary>
@@ -110,7 +110,7 @@ namespace DAL
 			p[1].ParameterName="@faktor";
 			p[1].SqlDbType=System.Data.SqlDbType.Int;
 			p[1].Value=faktor;
-            return (object)this.ExecuteScalar("SELECT name FROM UnkhownFaktor WHERE sanadid=@sanadid AND faktor=@faktor", p, false);
+            return this.ExecuteScalar("SELECT name FROM UnkhownFaktor WHERE sanadid=@sanadid AND faktor=@faktor", p, false);
 		}
 
 	}

@@ -76,7 +76,7 @@ namespace DAL
 
 		public object SelectAll()
 		{
-			return (object)this.ExecuteReader("SELECT * FROM Kala",null,false);
+			return this.ExecuteReader("SELECT * FROM Kala",null,false);
 		}
 
 		/// <summary>
@@ -89,7 +89,7 @@ namespace DAL
 			p[0].ParameterName="@kalaid";
 			p[0].SqlDbType=System.Data.SqlDbType.BigInt;
 			p[0].Value=kalaid;
-			return (object)this.ExecuteReader("SELECT * FROM Kala WHERE kalaid=@kalaid",p,false);
+			return this.ExecuteReader("SELECT * FROM Kala WHERE kalaid=@kalaid",p,false);
 		}
 
 		/// <summary>
@@ -97,7 +97,7 @@ namespace DAL
 		/// </summary>
 		public object SelectAllKalaGroups()
 		{
-			return (object)this.ExecuteReader("SELECT * FROM Kalagroup",null,false);
+			return this.ExecuteReader("SELECT * FROM Kalagroup",null,false);
 		}
 
 	}

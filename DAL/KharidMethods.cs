@@ -9,35 +9,35 @@ namespace DAL
         public bool Insert(string sanadid, string fakid, string kalaid,
                            string number, string kharid, string date)
         {
-            var VSqlParameterArray = new SqlParameter[6];
-            VSqlParameterArray[0] = new SqlParameter();
-            VSqlParameterArray[0].ParameterName = "@sanadid";
-            VSqlParameterArray[0].SqlDbType = SqlDbType.Decimal;
-            VSqlParameterArray[0].Value = sanadid;
-            VSqlParameterArray[1] = new SqlParameter();
-            VSqlParameterArray[1].ParameterName = "@fakid";
-            VSqlParameterArray[1].SqlDbType = SqlDbType.Decimal;
-            VSqlParameterArray[1].Value = fakid;
-            VSqlParameterArray[2] = new SqlParameter();
-            VSqlParameterArray[2].ParameterName = "@kalaid";
-            VSqlParameterArray[2].SqlDbType = SqlDbType.NChar;
-            VSqlParameterArray[2].Value = kalaid;
-            VSqlParameterArray[3] = new SqlParameter();
-            VSqlParameterArray[3].ParameterName = "@number";
-            VSqlParameterArray[3].SqlDbType = SqlDbType.Int;
-            VSqlParameterArray[3].Value = number;
-            VSqlParameterArray[4] = new SqlParameter();
-            VSqlParameterArray[4].ParameterName = "@kharid";
-            VSqlParameterArray[4].SqlDbType = SqlDbType.Decimal;
-            VSqlParameterArray[4].Value = kharid;
-            VSqlParameterArray[5] = new SqlParameter();
-            VSqlParameterArray[5].ParameterName = "@date";
-            VSqlParameterArray[5].SqlDbType = SqlDbType.NChar;
-            VSqlParameterArray[5].Value = date;
+            var p = new SqlParameter[6];
+            p[0] = new SqlParameter();
+            p[0].ParameterName = "@sanadid";
+            p[0].SqlDbType = SqlDbType.Decimal;
+            p[0].Value = sanadid;
+            p[1] = new SqlParameter();
+            p[1].ParameterName = "@fakid";
+            p[1].SqlDbType = SqlDbType.Decimal;
+            p[1].Value = fakid;
+            p[2] = new SqlParameter();
+            p[2].ParameterName = "@kalaid";
+            p[2].SqlDbType = SqlDbType.NChar;
+            p[2].Value = kalaid;
+            p[3] = new SqlParameter();
+            p[3].ParameterName = "@number";
+            p[3].SqlDbType = SqlDbType.Int;
+            p[3].Value = number;
+            p[4] = new SqlParameter();
+            p[4].ParameterName = "@kharid";
+            p[4].SqlDbType = SqlDbType.Decimal;
+            p[4].Value = kharid;
+            p[5] = new SqlParameter();
+            p[5].ParameterName = "@date";
+            p[5].SqlDbType = SqlDbType.NChar;
+            p[5].Value = date;
             // Values arrive as strings and are converted to the declared SqlDbType only when the
             // command runs, so a non-numeric sanadid, fakid, number or kharid fails at execution
             // rather than here.
-            return ExecuteNonQuery("InsertKharid", VSqlParameterArray, true);
+            return ExecuteNonQuery("InsertKharid", p, true);
         }
 
         public object GetNewKharidSanadId()
@@ -49,25 +49,25 @@ namespace DAL
 
         public bool Delete(string sanadid)
         {
-            var VSqlParameterArray = new SqlParameter[1];
-            VSqlParameterArray[0] = new SqlParameter();
-            VSqlParameterArray[0].ParameterName = "@sanadid";
-            VSqlParameterArray[0].SqlDbType = SqlDbType.Decimal;
-            VSqlParameterArray[0].Value = sanadid;
+            var p = new SqlParameter[1];
+            p[0] = new SqlParameter();
+            p[0].ParameterName = "@sanadid";
+            p[0].SqlDbType = SqlDbType.Decimal;
+            p[0].Value = sanadid;
             // This is inline SQL text rather than a procedure name, hence false. It removes every
             // line of the voucher at once.
-            return ExecuteNonQuery("DELETE FROM SarfaslKharid WHERE sanadid=@sanadid", VSqlParameterArray, false);
+            return ExecuteNonQuery("DELETE FROM SarfaslKharid WHERE sanadid=@sanadid", p, false);
         }
 
         public object GetMojodiKala(string kalaid)
         {
-            var VSqlParameterArray = new SqlParameter[1];
-            VSqlParameterArray[0] = new SqlParameter();
-            VSqlParameterArray[0].ParameterName = "@kalaid";
-            VSqlParameterArray[0].SqlDbType = SqlDbType.NChar;
-            VSqlParameterArray[0].Value = kalaid;
+            var p = new SqlParameter[1];
+            p[0] = new SqlParameter();
+            p[0].ParameterName = "@kalaid";
+            p[0].SqlDbType = SqlDbType.NChar;
+            p[0].Value = kalaid;
             // The stock level is returned as an untyped scalar, and the caller converts it.
-            return ExecuteScalar("GetMojodiKala", VSqlParameterArray, true);
+            return ExecuteScalar("GetMojodiKala", p, true);
         }
     }
 }

@@ -52,7 +52,7 @@ namespace DAL
 
 		public object SelectAll()
 		{
-			return (object)this.ExecuteReader("SELECT * FROM Sandogh",null,false);
+			return this.ExecuteReader("SELECT * FROM Sandogh",null,false);
 		}
 
 		/// <summary>
