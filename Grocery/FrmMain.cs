@@ -564,10 +564,9 @@ namespace Grocery
         {
             try
             {
-                FrmFaktor faktor = new FrmFaktor(FaktorMod.BazgashtFrosh);
                 // Unlike the other invoice buttons, this one opens the form modeless, so the main
                 // window stays usable while it is open.
-                faktor.Show();
+                new FrmFaktor(FaktorMod.BazgashtFrosh).Show();
             }
             catch (Exception exception)
             {
@@ -579,8 +578,7 @@ namespace Grocery
         {
             try
             {
-                FrmFaktor faktor = new FrmFaktor(FaktorMod.BazgashtKharid);
-                faktor.ShowDialog();
+                new FrmFaktor(FaktorMod.BazgashtKharid).ShowDialog();
             }
             catch (Exception exception)
             {
@@ -628,8 +626,7 @@ namespace Grocery
         {
             try
             {
-                FrmFaktor faktor = new FrmFaktor(FaktorMod.Frosh);
-                faktor.ShowDialog();
+                new FrmFaktor(FaktorMod.Frosh).ShowDialog();
             }
             catch (Exception exception)
             {
@@ -653,8 +650,7 @@ namespace Grocery
         {
             try
             {
-                FrmFaktor faktor = new FrmFaktor(FaktorMod.Kharid);
-                faktor.ShowDialog();
+                new FrmFaktor(FaktorMod.Kharid).ShowDialog();
             }
             catch (Exception exception)
             {
