@@ -25,7 +25,7 @@ namespace CommonLayer
     }
     public sealed class Settings
     {
-        public static string Patch = "Setting.xml";
+        public static string Path = "Setting.xml";
         public static string ConnectionString = "";
         public static string Name = "";
 
@@ -34,9 +34,9 @@ namespace CommonLayer
         {
             // Only a missing file gets defaults; an existing but malformed file makes Doc.Load
             // throw below.
-            if (System.IO.File.Exists(Patch) == false)
+            if (System.IO.File.Exists(Path) == false)
             {
-                using (var wr = new XmlTextWriter(Settings.Patch, System.Text.Encoding.UTF8))
+                using (var wr = new XmlTextWriter(Settings.Path, System.Text.Encoding.UTF8))
                 {
                     wr.WriteStartDocument();
                     wr.WriteComment("Grocery Store Settings. Created By Sam Rivers");
@@ -57,7 +57,7 @@ namespace CommonLayer
             // Null resolver stops the load from fetching external DTDs or entities named in the
             // file.
             Doc.XmlResolver = null;
-            Doc.Load(Patch);
+            Doc.Load(Path);
             var nodelist = Doc.GetElementsByTagName("ConnectionString");
             var elm = nodelist.Item(0);
             // Reads the first attribute of the first matching element by position, not by name, so
@@ -74,7 +74,7 @@ namespace CommonLayer
         /// </summary>
         public static void WriteSettings(string _Con, string _name)
         {
-            using (var wr = new XmlTextWriter(Patch, System.Text.Encoding.UTF8))
+            using (var wr = new XmlTextWriter(Path, System.Text.Encoding.UTF8))
             {
                 wr.WriteStartDocument();
                 wr.WriteComment("Grocery Store Settings. Created By Sam Rivers");
